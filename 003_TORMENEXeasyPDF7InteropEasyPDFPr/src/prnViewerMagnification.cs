@@ -1,0 +1,13 @@
+namespace TORMENEX.easyPDF7.Interop.EasyPDFPrinter
+{
+	using System.Runtime.InteropServices;
+
+	[GuidAttribute("0F7DFF38-CB0C-41E5-8AE4-3AD2862F1E09")]
+	public enum prnViewerMagnification
+	{
+		PRN_VIEWER_MAGNIFICATION_DEFAULT = 0,
+		PRN_VIEWER_MAGNIFICATION_FITPAGE = 1,
+		PRN_VIEWER_MAGNIFICATION_FITWIDTH = 2,
+		PRN_VIEWER_MAGNIFICATION_FITVISIBLE = 3,
+	}
+}

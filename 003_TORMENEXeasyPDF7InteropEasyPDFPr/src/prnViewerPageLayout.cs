@@ -1,0 +1,14 @@
+namespace TORMENEX.easyPDF7.Interop.EasyPDFPrinter
+{
+	using System.Runtime.InteropServices;
+
+	[GuidAttribute("8B914F37-CFBD-4B4F-9A9D-B0483C6B4774")]
+	public enum prnViewerPageLayout
+	{
+		PRN_VIEWER_PAGE_LAYOUT_DEFAULT = 0,
+		PRN_VIEWER_PAGE_LAYOUT_SINGLE = 1,
+		PRN_VIEWER_PAGE_LAYOUT_CONTINUOUS = 2,
+		PRN_VIEWER_PAGE_LAYOUT_FACING = 3,
+		PRN_VIEWER_PAGE_LAYOUT_CONTINUOUS_FACING = 4,
+	}
+}

@@ -1,0 +1,10 @@
+namespace topdf
+{
+	public enum OfficeComponent
+	{
+		Word,
+		Excel,
+		PowerPoint,
+		Outlook
+	}
+}
