@@ -1,5 +1,6 @@
 using iTextSharp.text.pdf;
 using System.Collections;
+using System.util;
 
 namespace setxmp
 {
@@ -7,9 +8,9 @@ namespace setxmp
 	{
 				
 
-		public Hashtable info = new Hashtable();
+		public INullValueDictionary<string, string> info = new NullValueDictionary<string, string>();
 
-		public Hashtable Info{
+		public INullValueDictionary<string, string> Info{
 			set { info=value; }
 			get { return info; }
 		}
@@ -40,7 +41,7 @@ namespace setxmp
 			get { return (string)info["Creator"]; }
 		}
 
-		public Hashtable getMetaData(){
+		public INullValueDictionary<string, string> getMetaData(){
 			return this.info;
 		}
 

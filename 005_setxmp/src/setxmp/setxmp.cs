@@ -5,6 +5,7 @@ using iTextSharp.text.xml.xmp;
 using CommandLine.Utility;
 using System.Xml;
 using System.Collections;
+using System.util;
 
 namespace setxmp
 {
@@ -105,7 +106,7 @@ namespace setxmp
 
 				// Get the PDF Catalog
 				PdfDictionary catalog = reader.Catalog;
-				Hashtable metadata = reader.Info;
+				INullValueDictionary<string, string> metadata = reader.Info;
 
 				if(metadata.ContainsKey("Title")){
 					m.Title= metadata["Title"].ToString();;
@@ -133,7 +134,7 @@ namespace setxmp
 				}								
 				
 				
-				reader.Catalog.Remove(PdfName.METADATA);
+				reader.Catalog.Remove(PdfName.Metadata);
 				reader.RemoveUnusedObjects();
 				
 
