@@ -123,17 +123,17 @@ namespace pdf2tiff
                  
             IPDF2Image oPDF2Image = oPDFConverter.PDF2Image; 
 			
-            oPDF2Image.ImageFormat = cnvImageFormat.cnvImageFormatTIFF;
+            oPDF2Image.ImageFormat = cnvImageFormat.CNV_IMAGE_FMT_TIFF;
             // All pages go into one file, so OutputFile supplies a single path for the whole
             // document.
             oPDF2Image.TiffMultiPage = true;
             										
             if(TIFFCompression == "LZW")
-                oPDF2Image.TiffCompression	= cnvTiffCompression.cnvTiffCompressionLZW;
+                oPDF2Image.TiffCompression	= cnvTiffCompression.CNV_TIFF_COMPRESSION_LZW;
             else if(TIFFCompression == "GROUP4")							
-                oPDF2Image.TiffCompression	= cnvTiffCompression.cnvTiffCompressionCCITTFAX4;
+                oPDF2Image.TiffCompression	= cnvTiffCompression.CNV_TIFF_COMPRESSION_CCITTFAX4;
             else
-                oPDF2Image.TiffCompression	= cnvTiffCompression.cnvTiffCompressionCCITTFAX4;
+                oPDF2Image.TiffCompression	= cnvTiffCompression.CNV_TIFF_COMPRESSION_CCITTFAX4;
 				
             oPDF2Image.ImageResolution      = TIFFResolution ; 
             oPDF2Image.PageConversionTimeout = 3600000; 

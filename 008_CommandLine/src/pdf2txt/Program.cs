@@ -148,7 +148,7 @@ namespace pdf2txt
                     (FromPage - 1),
                     (ToPage - 1),
                     PageSep,
-                    prcCodePage.prcCodePage_UTF16_LE
+                    prcCodePage.PRC_CP_UNICODE
                 );
             }
             catch (COMException err)

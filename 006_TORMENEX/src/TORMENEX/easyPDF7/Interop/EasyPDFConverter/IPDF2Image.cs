@@ -49,6 +49,10 @@ namespace TORMENEX.easyPDF7.Interop.EasyPDFConverter
 			[param: In]
 			set;
 		}
+
+		int PageConversionTimeout { get; set; }
+
+		int FileConversionTimeout { get; set; }
 	}
 	[TypeIdentifier("04e35557-0e8b-431c-9622-b3b7d7b2007d", "TORMENEX.easyPDF7.Interop.EasyPDFConverter.cnvImageFormat")]
 	[Guid("AE6EC9E1-CC7B-4610-A4F5-8F2142010124")]
