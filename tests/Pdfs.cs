@@ -1,6 +1,6 @@
-using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 
@@ -27,16 +27,17 @@ namespace Tests
         }
 
         /// <summary>
-        /// The content stream of each page, where text in a standard font stands as it is.
+        /// The lines of text that the PDF's pages show in a standard font.
         /// </summary>
-        public static List<string> Pages(string path)
+        public static string Lines(string path)
         {
             PdfReader reader = new PdfReader(path);
-            List<string> pages = new List<string>();
+            string lines = "";
             for (int i = 1; i <= reader.NumberOfPages; i++)
-                pages.Add(Encoding.ASCII.GetString(reader.GetPageContent(i)));
+                foreach (Match shown in Regex.Matches(Encoding.ASCII.GetString(reader.GetPageContent(i)), @"\((.*)\)\s*Tj"))
+                    lines += shown.Groups[1].Value + "\n";
             reader.Close();
-            return pages;
+            return lines;
         }
     }
 }

@@ -26,9 +26,14 @@ namespace Tests
 
         public Run Program(string exe, params string[] args)
         {
-            string line = "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, exe) + "\"";
+            return Tool("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, exe), args);
+        }
+
+        public Run Tool(string file, string first, params string[] args)
+        {
+            string line = "\"" + first + "\"";
             foreach (string a in args) line += " \"" + a + "\"";
-            ProcessStartInfo psi = new ProcessStartInfo("mono", line);
+            ProcessStartInfo psi = new ProcessStartInfo(file, line);
             psi.WorkingDirectory = Folder;
             psi.UseShellExecute = false;
             psi.RedirectStandardOutput = true;

@@ -54,6 +54,13 @@ namespace TORMENEX.easyPDF7.Interop.EasyPDFPrinter
 	{
 		public prnPdfAConformance StandardPdfAConformance { get { return Get<prnPdfAConformance>(); } set { Set(value); } }
 		public prnPdfXConformance StandardPdfXConformance { get { return Get<prnPdfXConformance>(); } set { Set(value); } }
+		public prnImageCompression ImageCompression { get { return Get<prnImageCompression>(); } set { Set(value); } }
+		public bool ImageDownsizing { get { return Get<bool>(); } set { Set(value); } }
+		public int ImageDownsizeResolution { get { return Get<int>(); } set { Set(value); } }
+		public int ImageJPEGQuality { get { return Get<int>(); } set { Set(value); } }
+		public bool FontEmbedAsType0 { get { return Get<bool>(); } set { Set(value); } }
+		public prnFontEmbedding FontEmbedding { get { return Get<prnFontEmbedding>(); } set { Set(value); } }
+		public prnFontSubstitution FontSubstitution { get { return Get<prnFontSubstitution>(); } set { Set(value); } }
 	}
 
 	public class IESetting : Setting
@@ -89,6 +96,7 @@ namespace TORMENEX.easyPDF7.Interop.EasyPDFPrinter
 
 		public PDFSetting PDFSetting { get { return pdfSetting; } }
 		public prnOfficePreference OfficePreference { get { return Get<prnOfficePreference>(); } set { Set(value); } }
+		public int FileConversionTimeout { get { return Get<int>(); } set { Set(value); } }
 		public prnConversionResult ConversionResult { get; private set; }
 		public string ConversionResultMessage { get; private set; }
 		public string PrinterResultMessage { get; private set; }

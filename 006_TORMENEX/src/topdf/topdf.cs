@@ -466,7 +466,7 @@ namespace topdf
 			{
 				try
 				{
-					String errorFile = ErrorFolder + "\\" + f.Name;
+					String errorFile = Path.Combine(ErrorFolder, f.Name);
 					f.MoveTo(errorFile);
 					WriteMessage(MessageTypes.INFORMATION, "Moved File " + f.FullName + " To Error Folder :" + errorFile, "", "");
 
@@ -1608,19 +1608,19 @@ namespace topdf
 		static Boolean ConvertAttachments = false;
 
 		static TORMENEX.easyPDF7.Interop.EasyPDFConverter.PDFConverter oPDFConverter = (TORMENEX.easyPDF7.Interop.EasyPDFConverter.PDFConverter)
-		  Activator.CreateInstance(Type.GetTypeFromCLSID(new System.Guid("B935AFFA-C8D8-4F18-8D10-91E76119A86A")));
+		  new TORMENEX.easyPDF7.Interop.EasyPDFConverter.PDFConverter();
 		static TORMENEX.easyPDF7.Interop.EasyPDFProcessor.PDFProcessor oPDFProcessor = (TORMENEX.easyPDF7.Interop.EasyPDFProcessor.PDFProcessor)
-		  Activator.CreateInstance(Type.GetTypeFromCLSID(new System.Guid("7A76ADB6-1D17-41CD-8337-8A7E768A35E9")));
+		  new TORMENEX.easyPDF7.Interop.EasyPDFProcessor.PDFProcessor();
 
 		// edition purchased
 		static String TORMENEXKey = "YOUR-EASYPDF-LICENSE-KEY";
 
 		static TORMENEX.easyPDF7.Interop.EasyPDFPrinter.Printer oPrinter = (TORMENEX.easyPDF7.Interop.EasyPDFPrinter.Printer)
-			Activator.CreateInstance(Type.GetTypeFromCLSID(new System.Guid("4DD81177-5544-4900-9019-7E1FB2B7299B")));
+			new TORMENEX.easyPDF7.Interop.EasyPDFPrinter.Printer();
 
 		//LoaderObject usage
 		static TORMENEX.easyPDF7.Interop.EasyPDFLoader.Loader oLoader = (TORMENEX.easyPDF7.Interop.EasyPDFLoader.Loader)
-			Activator.CreateInstance(Type.GetTypeFromCLSID(new System.Guid("FE931830-BC72-408C-8A8E-05C9B59B9629")));
+			new TORMENEX.easyPDF7.Interop.EasyPDFLoader.Loader();
 
 		static String TIFFCompression = "GROUP4";
 		static int TIFFResolution = 200;
