@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -27,17 +28,27 @@ namespace Tests
         }
 
         /// <summary>
-        /// The lines of text that the PDF's pages show in a standard font.
+        /// The lines of text that each page shows in a standard font, a line ending in a newline.
         /// </summary>
-        public static string Lines(string path)
+        public static List<string> Pages(string path)
         {
             PdfReader reader = new PdfReader(path);
-            string lines = "";
+            List<string> pages = new List<string>();
             for (int i = 1; i <= reader.NumberOfPages; i++)
-                foreach (Match shown in Regex.Matches(Encoding.ASCII.GetString(reader.GetPageContent(i)), @"\((.*)\)\s*Tj"))
+            {
+                string content = Encoding.ASCII.GetString(reader.GetPageContent(i));
+                // a page imported from another PDF shows its text through a form XObject
+                PdfDictionary forms = reader.GetPageN(i).GetAsDict(PdfName.Resources).GetAsDict(PdfName.Xobject);
+                if (forms != null)
+                    foreach (PdfName name in forms.Keys)
+                        content += Encoding.ASCII.GetString(PdfReader.GetStreamBytes((PrStream)PdfReader.GetPdfObject(forms.Get(name))));
+                string lines = "";
+                foreach (Match shown in Regex.Matches(content, @"\((.*)\)\s*Tj"))
                     lines += shown.Groups[1].Value + "\n";
+                pages.Add(lines);
+            }
             reader.Close();
-            return lines;
+            return pages;
         }
     }
 }

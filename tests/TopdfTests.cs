@@ -19,7 +19,7 @@ namespace Tests
         /// </summary>
         static string Printed(Run run, string name)
         {
-            return Pdfs.Lines(run.PathOf("out/" + name));
+            return string.Concat(Pdfs.Pages(run.PathOf("out/" + name)));
         }
 
         [Fact]
