@@ -32,9 +32,8 @@ namespace Aspose.Slides
 		/// </summary>
 		public Presentation(string file)
 		{
-			foreach (string part in StandIn.NumberedParts(file, "ppt/slides"))
+			foreach (XDocument xml in StandIn.NumberedParts(file, "ppt/slides"))
 			{
-				XDocument xml = StandIn.Part(file, part);
 				Slide slide = new Slide { Hidden = (string)xml.Root.Attribute("show") == "0" };
 				foreach (XElement paragraph in xml.Descendants(a + "p"))
 				{

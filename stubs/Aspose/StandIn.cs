@@ -38,17 +38,22 @@ namespace Aspose
 		}
 
 		/// <summary>
-		/// The part names under the folder, in the order of the number they end with
+		/// The parts in the folder, in the order of the number their names end with
 		/// </summary>
-		public static List<string> NumberedParts(string path, string folder)
+		public static List<XDocument> NumberedParts(string path, string folder)
 		{
-			List<string> names = new List<string>();
+			List<ZipArchiveEntry> entries = new List<ZipArchiveEntry>();
 			using (ZipArchive package = ZipFile.OpenRead(path))
+			{
 				foreach (ZipArchiveEntry entry in package.Entries)
 					if (Path.GetDirectoryName(entry.FullName).Replace('\\', '/') == folder && entry.Name.EndsWith(".xml"))
-						names.Add(entry.FullName);
-			names.Sort((a, b) => Number(a).CompareTo(Number(b)));
-			return names;
+						entries.Add(entry);
+				entries.Sort((a, b) => Number(a.Name).CompareTo(Number(b.Name)));
+				List<XDocument> parts = new List<XDocument>();
+				foreach (ZipArchiveEntry entry in entries)
+					using (Stream part = entry.Open()) parts.Add(XDocument.Load(part));
+				return parts;
+			}
 		}
 
 		static int Number(string name)

@@ -63,13 +63,12 @@ namespace TORMENEX.easyPDF7.Interop.EasyPDFProcessor
 		/// </summary>
 		public void Linearize(string InputFileName, string OutputFileName, object Password = null)
 		{
+			string input = ExternalTool.NativePath(InputFileName);
+			string output = ExternalTool.NativePath(OutputFileName);
 			List<string> args = new List<string> { "--linearize" };
 			if (!string.IsNullOrEmpty(Password as string)) args.Add("--password=" + Password);
-			args.Add(ExternalTool.NativePath(InputFileName));
-			if (Path.GetFullPath(ExternalTool.NativePath(InputFileName)) == Path.GetFullPath(ExternalTool.NativePath(OutputFileName)))
-				args.Add("--replace-input");
-			else
-				args.Add(ExternalTool.NativePath(OutputFileName));
+			args.Add(input);
+			args.Add(Path.GetFullPath(input) == Path.GetFullPath(output) ? "--replace-input" : output);
 			// qpdf exits with 3 when it succeeded with warnings
 			ExternalTool.Run("qpdf", args.ToArray(), 3);
 		}
