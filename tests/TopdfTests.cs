@@ -25,11 +25,11 @@ namespace Tests
         [Fact]
         public void ConvertsByTheFilesPrintJobWithTheGivenSettings()
         {
-            Run run = Prepare("a.docx").Program("topdf.exe", "/Source=in/*.*", "/TargetFolder=out",
+            Run run = Prepare("a.docx").Program("topdf.exe", "/Source=in/*.*", "/TargetFolder", "out", "/Output", "%FILENAME=v2.pdf",
                 "/PaperSize=PRN_MSO_PAPER_A4", "/pdfa", "/ImageCompression=PRN_IMAGE_COMPRESS_ZIP", "/FontEmbedding=PRN_FONT_EMBED_FULLSET");
 
             Assert.True(run.ExitCode == 0, run.Output);
-            string printed = Printed(run, "a.pdf");
+            string printed = Printed(run, "a=v2.pdf");
             Assert.Contains("Source: a.docx", printed);
             Assert.Contains("Print job: WordPrintJobEx", printed);
             Assert.Contains("PaperSize=PRN_MSO_PAPER_A4", printed);
@@ -114,6 +114,31 @@ namespace Tests
             run.Program("topdf.exe", "/Source=in/a.pdf", "/TargetFolder=out", "/Operation=extracttext", "/Output=%FILENAME.txt");
             Assert.True(run.ExitCode == 0, run.Output);
             Assert.Matches("Alpha one\\s*Beta two", File.ReadAllText(run.PathOf("out/a.txt"), System.Text.Encoding.Unicode));
+        }
+
+        [Fact]
+        public void WithoutATargetFolderTheTiffAndTheTextGoBesideTheSourceAndLeaveItWhole()
+        {
+            Run run = new Run();
+            Pdfs.Make(run.PathOf("in/a.pdf"), null, "Alpha one");
+            byte[] source = File.ReadAllBytes(run.PathOf("in/a.pdf"));
+            run.Program("topdf.exe", "/Source=in/a.pdf", "/Operation=pdftotiff", "/TIFFResolution=100");
+            Assert.True(run.ExitCode == 0, run.Output);
+            Assert.Equal(new[] { 4 }, Tiffs.Compressions(run.PathOf("in/a.tif")));
+
+            run.Program("topdf.exe", "/Source=in/a.pdf", "/Operation=extracttext");
+            Assert.True(run.ExitCode == 0, run.Output);
+            Assert.Contains("Alpha one", File.ReadAllText(run.PathOf("in/a.txt"), System.Text.Encoding.Unicode));
+            Assert.Equal(source, File.ReadAllBytes(run.PathOf("in/a.pdf")));
+        }
+
+        [Fact]
+        public void AFailedTextExtractionIsReportedAndStopsTheRun()
+        {
+            Run run = Prepare("a.pdf").Program("topdf.exe", "/Source=in/a.pdf", "/TargetFolder=out", "/Operation=extracttext");
+
+            Assert.Equal(1, run.ExitCode);
+            Assert.Contains("ERROR: ", run.Output);
         }
 
         [Fact]

@@ -20,8 +20,8 @@ namespace topdf
     {
         /// <summary>
         /// Finds an Office executable through the App Paths registry key for the chosen component.
-        /// Under the current user it reads the key's default value; under the local machine it
-        /// reads the "path" value. It then appends the executable name, so a folder C:\Office\
+        /// Under the current user, then under the local machine, it reads the "path" value, the
+        /// folder. It then appends the executable name, so a folder C:\Office\
         /// becomes C:\Office\outlook.exe. If neither hive gives a value, it returns a fixed message
         /// instead of a path.
         /// </summary>
@@ -60,11 +60,16 @@ namespace topdf
                 key = key.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\App Paths\" + component, false);
                 if (key != null)
                 {
-                    path = key.GetValue(string.Empty).ToString();
+                    path = key.GetValue("path").ToString();
                 }
             }
             catch
             {
+            }
+
+            if (key != null)
+            {
+                key.Close();
             }
 
             // else try LOCAL MACHINE
@@ -175,6 +180,11 @@ namespace topdf
             {
             }
 
+            if (key != null)
+            {
+                key.Close();
+            }
+
             // else try LOCAL MACHINE
             key = Registry.LocalMachine;
             if (string.IsNullOrEmpty(result))
@@ -258,7 +268,7 @@ namespace topdf
             else
             {
                 var outlookPath = GetComponentPath(OfficeComponent.Outlook);
-                if (outlookPath != string.Empty)
+                if (File.Exists(outlookPath))
                 {
                     return "Your version of outlook is " + GetMajorVersion(outlookPath) + " 32 bits." + "\n" + "Your OS Version Is " + hostOsVersion;
                 }

@@ -360,9 +360,9 @@ namespace topdf
                         for (int index = 0; index < res.Length; index++)
                         {
                             int tempInt = 0;
-                            // A part without "-" must parse fully as a number; numbers out of
-                            // range are dropped. Repeated single numbers are not removed, so "2,2"
-                            // gives page 2 twice.
+                            // A part without "-" must parse fully as a number, else it is
+                            // skipped; numbers out of range are dropped. Repeated single numbers
+                            // are not removed, so "2,2" gives page 2 twice.
                             if (!res[index].Contains("-") && int.TryParse(res[index].Trim(), out tempInt))
                             {
                                 //If we want to test the number, we need to know how many pages are in the document
@@ -371,7 +371,7 @@ namespace topdf
                                     pages.Add(tempInt);
                                 }
                             }
-                            else
+                            else if (res[index].Contains("-"))
                             {
                                 int startingPageNo = 0;
                                 int endingPageNo = 0;

@@ -95,6 +95,7 @@ namespace topdf
 		static void CreateTargetFolders()
 		{
 			DirectoryInfo TargetDirectory = null;
+			if (!CreateFolders) return;
 			try
 			{
 				if (TargetFolder != null)
@@ -352,79 +353,79 @@ namespace topdf
 				return;
 			}
 
-			if (ExcludedExtensions.IndexOf(Ext) >= 0)
+			if (IsListed(ExcludedExtensions, Ext))
 			{
 				WriteMessage(MessageTypes.ERROR, "File Has Excluded Extension - Cannot Process", f.FullName, "");
 				return;
 			}
 
-			if (OpenOfficeExtension.IndexOf(Ext) >= 0)
+			if (IsListed(OpenOfficeExtension, Ext))
 			{
 				ConvertOpenOffice(f);
 				return;
 			}
 
-			if (WordExtension.IndexOf(Ext) >= 0)
+			if (IsListed(WordExtension, Ext))
 			{
 				ConvertWord(f);
 				return;
 			}
 
-			if (WordExtensionEx.IndexOf(Ext) >= 0)
+			if (IsListed(WordExtensionEx, Ext))
 			{
 				ConvertWordEx(f);
 				return;
 			}
 
-			if (ExcelExtension.IndexOf(Ext) >= 0)
+			if (IsListed(ExcelExtension, Ext))
 			{
 				ConvertExcel(f);
 				return;
 			}
 
-			if (PowerPointExtension.IndexOf(Ext) >= 0)
+			if (IsListed(PowerPointExtension, Ext))
 			{
 				ConvertPowerPoint(f);
 				return;
 			}
 
-			if (AutoExtensionEx.IndexOf(Ext) >= 0)
+			if (IsListed(AutoExtensionEx, Ext))
 			{
 				ConvertAutoEx(f);
 				return;
 			}
 
-			if (AutoExtensionOpenNative.IndexOf(Ext) >= 0)
+			if (IsListed(AutoExtensionOpenNative, Ext))
 			{
 				ConvertAutoOpen(f);
 				return;
 			}
 
-			if (VisioExtension.IndexOf(Ext) >= 0)
+			if (IsListed(VisioExtension, Ext))
 			{
 				ConvertVisio(f);
 				return;
 			}
 
-			if (IEExtension.IndexOf(Ext) >= 0)
+			if (IsListed(IEExtension, Ext))
 			{
 				ConvertIE(f);
 				return;
 			}
 
-			if (IEExtendedExtension.IndexOf(Ext) >= 0)
+			if (IsListed(IEExtendedExtension, Ext))
 			{
 				ConvertIEExtended(f);
 				return;
 			}
 
-			if (OutlookExtension.IndexOf(Ext) >= 0)
+			if (IsListed(OutlookExtension, Ext))
 			{
 				ConvertOutlook(f);
 				return;
 			}
 
-			if (GenericExtension.IndexOf(Ext) >= 0)
+			if (IsListed(GenericExtension, Ext))
 			{
 				WriteMessage(MessageTypes.INFORMATION, "Converting Via GenericPrint", "", "");
 				ConvertGeneric(f);
@@ -433,6 +434,13 @@ namespace topdf
 
 			WriteMessage(MessageTypes.INFORMATION, "Converting Via Auto Print", "", "");
 			ConvertAuto(f);
+		}
+
+		// True when Ext is a whole entry of the ';'-separated list, so ".c" is not taken for ".com";
+		// a list missing from the config file holds nothing.
+		static Boolean IsListed(String Extensions, String Ext)
+		{
+			return (";" + Extensions + ";").IndexOf(";" + Ext + ";") >= 0;
 		}
 
 		static void ConversionError(System.Runtime.InteropServices.COMException err, PrintJob oPrintJob, FileInfo f)
@@ -514,7 +522,7 @@ namespace topdf
 						// Continue if more than 1 source file will be processed
 
 
-						if (SourceFiles.GetLength(0) > 1)
+						if (SourceFiles != null && SourceFiles.GetLength(0) > 1)
 						{   //move processing onto the next file
 							//as there is more than one file to process
 						}
@@ -538,7 +546,7 @@ namespace topdf
 
 			if (Output == null)
 			{
-				outputFile = TargetFolder + "\\" + Path.GetFileNameWithoutExtension(f.FullName) + ".pdf";
+				outputFile = TargetFolder + "\\" + Path.GetFileNameWithoutExtension(f.FullName) + (Operation == "pdftotiff" ? ".tif" : Operation == "extracttext" ? ".txt" : ".pdf");
 			}
 			else // Output format specified - Names PDF File According to Spec.
 			{
@@ -707,8 +715,9 @@ namespace topdf
 				oPDFProcessor.ExtractText(f.FullName, OutputFile(f), null, 0, 9999999, null, TORMENEX.easyPDF7.Interop.EasyPDFProcessor.prcCodePage.PRC_CP_UNICODE);
 
 			}
-			catch (System.Exception)
+			catch (System.Exception err)
 			{
+				WriteMessage(MessageTypes.ERROR, err.Message, f.FullName, "");
 			}
 
 		}

@@ -43,8 +43,8 @@ namespace CommandLine.Utility
 			foreach(string Txt in Args)
 			{
 				// Look for new parameters (-,/ or --) and a
-				// possible enclosed value (=,:)
-				Parts = Spliter.Split(Txt,3);
+				// possible enclosed value (=,:); a bare value such as C:\in stays whole
+				Parts = Regex.IsMatch(Txt, @"^-|^/") ? Spliter.Split(Txt,3) : new string[] { Txt };
 
 				switch(Parts.Length)
 				{
