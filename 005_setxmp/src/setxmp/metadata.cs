@@ -15,29 +15,30 @@ namespace setxmp
 			get { return info; }
 		}
 
+		// A setter leaves an entry that a <custom> element of the XML file has already set.
 		public string Author{
-			set { info.Add("Author",value); }
+			set { if(!info.ContainsKey("Author")) info.Add("Author",value); }
 			get { return (string)info["Author"]; }
 		}
 
 		public string Title{
-			set { info.Add("Title",value); }
+			set { if(!info.ContainsKey("Title")) info.Add("Title",value); }
 			get { return (string)info["Title"]; }
 		}
 		public string Subject{
-			set { info.Add("Subject",value); }
+			set { if(!info.ContainsKey("Subject")) info.Add("Subject",value); }
 			get { return (string)info["Subject"]; }
 		}
 		public string Keywords{
-			set { info.Add("Keywords",value); }
+			set { if(!info.ContainsKey("Keywords")) info.Add("Keywords",value); }
 			get { return (string)info["Keywords"]; }
 		}
 		public string Producer{
-			set { info.Add("Producer",value); }
+			set { if(!info.ContainsKey("Producer")) info.Add("Producer",value); }
 			get { return (string)info["Producer"]; }
 		}
 		public string Creator{
-			set { info.Add("Creator",value); }
+			set { if(!info.ContainsKey("Creator")) info.Add("Creator",value); }
 			get { return (string)info["Creator"]; }
 		}
 
@@ -46,11 +47,11 @@ namespace setxmp
 		}
 
 		public string CreationDate{
-			set { info.Add("CreationDate",value); }
+			set { if(!info.ContainsKey("CreationDate")) info.Add("CreationDate",value); }
 			get { return (string)info["CreationDate"]; }
 		}
 		public string ModDate{
-			set { info.Add("ModDate",value); }
+			set { if(!info.ContainsKey("ModDate")) info.Add("ModDate",value); }
 			get { return (string)info["ModDate"]; }
 		}
 

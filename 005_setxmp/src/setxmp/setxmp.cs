@@ -175,7 +175,7 @@ namespace setxmp
 		* Generate file Name from Input filename
 		**/
 		private static string getXMLFile(string InputFile){
-			string xmlFile = InputFile.Substring(0,InputFile.LastIndexOf(".")) + ".xml"; 
+			string xmlFile = Path.ChangeExtension(InputFile, ".xml"); 
 			return xmlFile;
 		}
 
@@ -252,8 +252,10 @@ namespace setxmp
                 r  = new XmlTextReader(XMLFile);
                 r.XmlResolver = null;
 
-                while (r.Read()) //read next
+                bool atNext = false; // ReadOuterXml has already moved onto the next node
+                while (atNext || r.Read()) //read next
                 {
+                    atNext = false;
                     switch (r.NodeType)
                     {
                         case XmlNodeType.Element: // The node is an element.
@@ -263,7 +265,7 @@ namespace setxmp
                             if(r.Name=="rdf:Description"){
 
                                 // Read Attributes
-                                r.MoveToAttribute(1);
+                                r.MoveToFirstAttribute();
                                 
                                 attributes = r.Name+"=\""+r.Value+"\"";
 
@@ -274,6 +276,7 @@ namespace setxmp
 
                                 r.MoveToElement();            
                                 tagName = r.ReadOuterXml();
+                                atNext = true;
                                 if(debug) Console.WriteLine("Adding Contents "+tagName);
                                 xmp.writer.Write(tagName);
                             }
@@ -293,6 +296,7 @@ namespace setxmp
       
                     }
                 }
+                r.Close();
 			}
 			catch(Exception e)
 			{

@@ -29,8 +29,8 @@ namespace CommandLine.Utility {
 			//   /param4=happy -param5 '--=nice=--'
 			foreach(string Txt in Args) {
 				// Look for new parameters (-,/ or --) and a
-				// possible enclosed value (=,:)
-				Parts = Spliter.Split(Txt, 3);
+				// possible enclosed value (=,:); a bare value such as C:\in stays whole
+				Parts = Regex.IsMatch(Txt, @"^-|^/") ? Spliter.Split(Txt, 3) : new string[] { Txt };
 
 				switch(Parts.Length){
 					// Found a value (for the last parameter 
