@@ -24,11 +24,11 @@ namespace Tests
         [Fact]
         public void WritesLzwForAPageRangeUnderTheOutputName()
         {
-            Run run = Prepare().Program("pdf2tiff.exe", "/Source=in/a.pdf", "/Target=out", "/Output=%FILENAME_p.tif",
+            Run run = Prepare().Program("pdf2tiff.exe", "/Source=in/a.pdf", "/Target=out", "/Output", "%FILENAME:p.tif",
                 "/TIFFCompression=LZW", "/TIFFResolution=100", "/startPage=2", "/endPage=3");
 
             Assert.True(run.ExitCode == 0, run.Output);
-            Assert.Equal(new[] { 5, 5 }, Tiffs.Compressions(run.PathOf("out/a_p.tif")));
+            Assert.Equal(new[] { 5, 5 }, Tiffs.Compressions(run.PathOf("out/a:p.tif")));
         }
 
         [Fact]
@@ -38,6 +38,15 @@ namespace Tests
 
             Assert.Equal(1, run.ExitCode);
             Assert.False(Directory.Exists(run.PathOf("out")));
+        }
+
+        [Fact]
+        public void WithoutASourceStopsWithTheUsage()
+        {
+            Run run = Prepare().Program("pdf2tiff.exe", "/Target=out");
+
+            Assert.Equal(1, run.ExitCode);
+            Assert.Contains("Usage : pdf2tiff", run.Output);
         }
     }
 }

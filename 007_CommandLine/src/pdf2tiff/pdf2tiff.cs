@@ -111,6 +111,9 @@ namespace pdf2tiff
             if(CommandLine["endPage"] != null)
                 endPage				=	Convert.ToInt32(CommandLine["endPage"]);
 
+            if(Source == null)
+                WriteMessage(MessageTypes.ERROR, "Usage : pdf2tiff /Source=sourcefile /Target=targetfolder [/Output=outfilemask] [/TIFFCompression=LZW|GROUP4] [/TIFFResolution=dpi] [/startPage=n /endPage=n]", "", "");
+
             FileInfo f				=	new FileInfo(Source);
 
             ConvertPDFtoTIFF(f);

@@ -1,9 +1,9 @@
 /*
  * Parses command-line arguments into a name-to-value lookup whose names match without regard to
- * case. Each argument is split on a leading dash, double dash or slash and on the first equals
- * sign or colon. A bare name waits in singleFile for the next plain token to be its value, or gets
- * "true" when another name or the end of the list comes first. The first value given for a name
- * wins, and later duplicates are ignored.
+ * case. Each argument that starts with a dash, double dash or slash is split on that prefix and on
+ * the first equals sign or colon. A bare name waits in singleFile for the next plain token to be
+ * its value, or gets "true" when another name or the end of the list comes first. The first value
+ * given for a name wins, and later duplicates are ignored.
  */
 using System;
 using System.Text.RegularExpressions;
@@ -41,8 +41,8 @@ namespace CommandLine.Utility
 			
 			foreach (string Arg in Args)
 			{
-				// Look for Splitters
-				string[] Tokens = Spliter.Split(Arg, 3);
+				// Look for Splitters; a bare value such as C:\in stays whole
+				string[] Tokens = Regex.IsMatch(Arg, @"^-|^/") ? Spliter.Split(Arg, 3) : new string[] { Arg };
 				
 				switch (Tokens.Length)
 				{
