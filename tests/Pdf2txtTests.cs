@@ -20,14 +20,14 @@ namespace Tests
         [Fact]
         public void WritesTheChosenPagesJoinedByTheSeparatorInUtf16()
         {
-            Run run = Extract("/FromPage=2", "/ToPage=3", "/PageSep=####", "/Output=%FILENAME_p.txt");
+            Run run = Extract("/FromPage=2", "/ToPage=3", "/PageSep", "##:##", "/Output=%FILENAME_p.txt");
 
             Assert.True(run.ExitCode == 0, run.Output);
             byte[] bytes = File.ReadAllBytes(run.PathOf("out/a_p.txt"));
             Assert.Equal(new byte[] { 0xFF, 0xFE }, new[] { bytes[0], bytes[1] });
             string text = Encoding.Unicode.GetString(bytes, 2, bytes.Length - 2);
             Assert.DoesNotContain("Alpha", text);
-            Assert.Matches("^\\s*Beta two\\s*####\\s*Gamma three\\s*$", text);
+            Assert.Matches("^\\s*Beta two\\s*##:##\\s*Gamma three\\s*$", text);
         }
 
         [Fact]

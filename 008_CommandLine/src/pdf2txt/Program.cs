@@ -115,6 +115,9 @@ namespace pdf2txt
                 }
             }
 
+            if (Source == null || TargetFolder == null)
+                WriteMessage(MessageTypes.ERROR, "Usage : pdf2txt /Source=sourcefile /Target=targetfolder [/Output=outfilemask] [/PageSep=separator] [/FromPage=n] [/ToPage=n]", "", "");
+
             // The FileInfo supplies both the full path for extraction and the base name OutputFile
             // uses.
             FileInfo f = new FileInfo(Source);

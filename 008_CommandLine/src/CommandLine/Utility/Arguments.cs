@@ -1,8 +1,8 @@
 /*
  * Parses command-line tokens into a case-insensitive name-to-value map that the indexer reads.
- * Each token is split on a leading -, -- or /, or on an = or :. A bare name stays pending so that
- * the next plain token can become its value, and a name left without a value gets true. The first
- * value stored for a name wins, and later repeats of that name are ignored.
+ * A token that starts with -, -- or / is split there and on an = or :. A bare name stays pending
+ * so that the next plain token can become its value, and a name left without a value gets true.
+ * The first value stored for a name wins, and later repeats of that name are ignored.
  */
 using System;
 using System.Collections.Specialized;
@@ -53,7 +53,8 @@ namespace CommandLine.Utility
             //   /param4=happy -param5 '--=nice=--'
             foreach (string Arg in Args)
             {
-                Parts = Spliter.Split(Arg, 3);
+                // A bare value such as C:\a.pdf has no prefix and stays whole.
+                Parts = Regex.IsMatch(Arg, @"^-|^/") ? Spliter.Split(Arg, 3) : new string[] { Arg };
 
                 // The part count tells the token's kind: one part is a plain value, two parts are
                 // a bare name after an empty prefix, and three parts are a name with its value.
