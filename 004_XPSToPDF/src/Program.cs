@@ -15,7 +15,8 @@ namespace XPSToPDF
 
             if (args.Length != 4)
             {
-                return 0;
+                Console.WriteLine("Usage : XPSToPDF /i file.xps /p \"queue name\"");
+                return -1;
             }
             
             for (int i=0; i<args.Length; i+=2)
@@ -51,6 +52,8 @@ namespace XPSToPDF
             PrintQueue queue = server.GetPrintQueue(printerName);
 
             queue.AddJob(fi.Name, inputFile, false);
+            queue.Dispose();
+            server.Dispose();
 
         }
     }
