@@ -418,7 +418,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFConverter {
                     // the three events, are still attached. Example: with an OnEnd and an
                     // OnPageStart handler attached, count is 2, so removing OnEnd only breaks;
                     // later, removing OnPageStart sees count 1 and releases the connection point.
-                    int count = m_aEventSinkHelpers.Count;
+                    int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                     if ((index < count)) {
                         for (; (index < count); index = (index + 1)) {
                             _IPDFConverterMonitorEvents_SinkHelper sinkHelper = ((_IPDFConverterMonitorEvents_SinkHelper)(m_aEventSinkHelpers[index]));
@@ -476,7 +476,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFConverter {
                     int index = 0;
                     // As in OnEnd, the count taken before removal decides whether this was the
                     // last helper attached for any event.
-                    int count = m_aEventSinkHelpers.Count;
+                    int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                     if ((index < count)) {
                         for (; (index < count); index = (index + 1)) {
                             _IPDFConverterMonitorEvents_SinkHelper sinkHelper = ((_IPDFConverterMonitorEvents_SinkHelper)(m_aEventSinkHelpers[index]));
@@ -532,7 +532,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFConverter {
                     int index = 0;
                     // Count is read before RemoveAt for the same last-helper test used by the
                     // other two events.
-                    int count = m_aEventSinkHelpers.Count;
+                    int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                     if ((index < count)) {
                         for (; (index < count); index = (index + 1)) {
                             _IPDFConverterMonitorEvents_SinkHelper sinkHelper = ((_IPDFConverterMonitorEvents_SinkHelper)(m_aEventSinkHelpers[index]));

@@ -123,7 +123,7 @@ namespace TORMENEX.easyPDF7.Interop.EasyPDFConverter
 			{
 				// The count is taken before removal, so count > 1 below means other sinks are
 				// still connected.
-				int count = m_aEventSinkHelpers.Count;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int i = 0;
 				if (0 < count)
 				{
@@ -182,7 +182,7 @@ namespace TORMENEX.easyPDF7.Interop.EasyPDFConverter
 		{
 			lock (this)
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int i = 0;
 				if (0 < count)
 				{
@@ -236,7 +236,7 @@ namespace TORMENEX.easyPDF7.Interop.EasyPDFConverter
 		{
 			lock (this)
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				int i = 0;
 				if (0 < count)
 				{
