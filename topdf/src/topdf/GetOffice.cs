@@ -1,8 +1,9 @@
 /*
  * Builds a message giving the installed Outlook's version and 32/64-bit build together with the
- * operating system's version and architecture. GetSytemInfo chooses a route by OS architecture. On
- * a 64-bit OS it reads the Outlook 14.0 bitness from the registry through Is32Bits. Otherwise it
- * finds outlook.exe through the App Paths key and maps the file's major version to a release name.
+ * operating system's version and architecture. GetSystemInfo chooses a route by OS architecture.
+ * On a 64-bit OS it reads the Outlook 14.0 bitness from the registry through GetOutlookBitness.
+ * Otherwise it finds outlook.exe through the App Paths key and maps the file's major version to a
+ * release name.
  * Registry lookups try the current user hive before the local machine hive, and every read failure
  * is swallowed, so results fall back to empty strings or fixed messages.
  */
@@ -160,7 +161,7 @@ namespace topdf
         /// read takes the default value of an InstallRoot subkey; the local machine read takes the
         /// "bitness" value of the Outlook key itself.
         /// </summary>
-        private string Is32Bits()
+        private string GetOutlookBitness()
         {
             string result = string.Empty;
             string componentValueName = "InstallRoot";
@@ -242,13 +243,13 @@ namespace topdf
             return result;
         }
 
-        public string GetSytemInfo()
+        public string GetSystemInfo()
         {
             var os = new GetOsInfo();
             // The OS architecture value is placed in the message as a number, and the check below
             // compares it with 64.
             var hostOsVersion = "Windows " + os.getOSLegacy() + " " + os.getOSArchitectureLegacy() + " bits";
-            var outlook = Is32Bits();
+            var outlook = GetOutlookBitness();
 
 
             // On a 64-bit OS the message depends only on the registry bitness. Any other

@@ -74,31 +74,31 @@ namespace topdf
         public int intResult = 0;
         public ToPdf() { }
 
-        public ToPdf(string files, string outFile, string pageRange)
+        public ToPdf(string sInFile, string outFile, string pageRange)
         {
-            if (!File.Exists(files))
+            if (!File.Exists(sInFile))
             {
                 Console.WriteLine("not find file.");
                 intResult = 0;
                 return;
             }
             // The extension check ignores case, so ".DOCX" is handled the same as ".docx".
-            string fileExtension = Path.GetExtension(files).ToLower();
+            string fileExtension = Path.GetExtension(sInFile).ToLower();
             if (fileExtension == ".doc" || fileExtension == ".docx" || fileExtension == ".wps")
             {
-                intResult = docToPdf(files, outFile, pageRange);
+                intResult = docToPdf(sInFile, outFile, pageRange);
                 return;
             }
             if (fileExtension == ".xlsx" || fileExtension == ".et" || fileExtension == ".xls")
             {
-                intResult = ExcelToPdf(files, outFile, pageRange);
+                intResult = ExcelToPdf(sInFile, outFile, pageRange);
                 return;
             }
             // An extension not listed in any branch leaves intResult at 0, so it counts as a
             // failure.
             if (fileExtension == ".ppt" || fileExtension == ".pptx" || fileExtension == ".dps")
             {
-                intResult = PptToPdf(files, outFile, pageRange);
+                intResult = PptToPdf(sInFile, outFile, pageRange);
                 return;
             }
         }
@@ -375,8 +375,8 @@ namespace topdf
                             {
                                 int startingPageNo = 0;
                                 int endingPageNo = 0;
-                                char[] dashSepertator = new char[] { '-' };
-                                string[] hyphenatedPages = res[index].Split(dashSepertator);
+                                char[] dashSeparator = new char[] { '-' };
+                                string[] hyphenatedPages = res[index].Split(dashSeparator);
                                 // If one side of a range fails to parse, it becomes 0. For
                                 // example, "-5" becomes 0-5, which yields pages 1 to 5 because 0
                                 // is skipped.

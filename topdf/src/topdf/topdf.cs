@@ -280,9 +280,9 @@ namespace topdf
 				if (CommandLine["PageHeight"] != null) PageHeight = Convert.ToDouble(CommandLine["PageHeight"]);
 				if (CommandLine["PageWidth"] != null) PageWidth = Convert.ToDouble(CommandLine["PageWidth"]);
 
-				if (CommandLine["TIFFCompression"] != null) TIFFCompression = Convert.ToString(CommandLine["TIFFCompression"]);
+				if (CommandLine["TIFFCompression"] != null) TIFFCompression = CommandLine["TIFFCompression"];
 				if (CommandLine["TIFFResolution"] != null) TIFFResolution = Convert.ToInt16(CommandLine["TIFFResolution"]);
-				if (CommandLine["Operation"] != null) Operation = Convert.ToString(CommandLine["Operation"]);
+				if (CommandLine["Operation"] != null) Operation = CommandLine["Operation"];
 			}
 			catch (System.Exception err)
 			{
@@ -446,7 +446,7 @@ namespace topdf
 		static void ConversionError(System.Runtime.InteropServices.COMException err, PrintJob oPrintJob, FileInfo f)
 		{
 			//get the conversion result
-			WriteMessage(MessageTypes.CONVERSION_ERROR, err.Message.ToString(), f.FullName, "");
+			WriteMessage(MessageTypes.CONVERSION_ERROR, err.Message, f.FullName, "");
 			if (err.ErrorCode == -2147155958 && oPrintJob != null)
 			{
 				WriteMessage(MessageTypes.CONVERSION_ERROR, oPrintJob.ConversionResultMessage, f.FullName, "");
@@ -1112,8 +1112,7 @@ namespace topdf
             }
             catch (System.Runtime.InteropServices.COMException err)
             {
-                topdf topfd = new topdf();
-                topfd.checkOffice();
+                new topdf().checkOffice();
                 ConversionError(err, (PrintJob)oPrintJob, f);
             }
         }
@@ -1130,7 +1129,7 @@ namespace topdf
               messageerr += "1. Read the following blogs on our website\n\n   a)  http://www.pdfvendor.example/wp/index.php/autobahn-dx-windows-service/";
               messageerr += "\n  b) http://www.pdfvendor.example/wp/index.php/microsoft-word-setup-for-autobahn-dx/";
               messageerr +="\n\n2. If the above steps fail, Contact the Welsavex support team at support@pdfvendor.example with the following information\n";
-              messageerr+= oget.GetSytemInfo() + "\n";
+              messageerr+= oget.GetSystemInfo() + "\n";
               System.Console.WriteLine(messageerr);
         }
 
@@ -1212,7 +1211,7 @@ namespace topdf
 				ConversionError(err, (PrintJob)oPrintJob, f);
 			}
 		}
-		static void enum1()
+		static void ListPaperSizes()
 		{
 			Type enumType = typeof(TORMENEX.easyPDF7.Interop.EasyPDFPrinter.prnMsoPaperSize);
 			object enumInstance = Activator.CreateInstance(enumType);
@@ -1616,19 +1615,19 @@ namespace topdf
 		static Boolean IncludeDocumentMarkups = false;
 		static Boolean ConvertAttachments = false;
 
-		static TORMENEX.easyPDF7.Interop.EasyPDFConverter.PDFConverter oPDFConverter = (TORMENEX.easyPDF7.Interop.EasyPDFConverter.PDFConverter)
+		static TORMENEX.easyPDF7.Interop.EasyPDFConverter.PDFConverter oPDFConverter =
 		  new TORMENEX.easyPDF7.Interop.EasyPDFConverter.PDFConverter();
-		static TORMENEX.easyPDF7.Interop.EasyPDFProcessor.PDFProcessor oPDFProcessor = (TORMENEX.easyPDF7.Interop.EasyPDFProcessor.PDFProcessor)
+		static TORMENEX.easyPDF7.Interop.EasyPDFProcessor.PDFProcessor oPDFProcessor =
 		  new TORMENEX.easyPDF7.Interop.EasyPDFProcessor.PDFProcessor();
 
 		// edition purchased
 		static String TORMENEXKey = "YOUR-EASYPDF-LICENSE-KEY";
 
-		static TORMENEX.easyPDF7.Interop.EasyPDFPrinter.Printer oPrinter = (TORMENEX.easyPDF7.Interop.EasyPDFPrinter.Printer)
+		static TORMENEX.easyPDF7.Interop.EasyPDFPrinter.Printer oPrinter =
 			new TORMENEX.easyPDF7.Interop.EasyPDFPrinter.Printer();
 
 		//LoaderObject usage
-		static TORMENEX.easyPDF7.Interop.EasyPDFLoader.Loader oLoader = (TORMENEX.easyPDF7.Interop.EasyPDFLoader.Loader)
+		static TORMENEX.easyPDF7.Interop.EasyPDFLoader.Loader oLoader =
 			new TORMENEX.easyPDF7.Interop.EasyPDFLoader.Loader();
 
 		static String TIFFCompression = "GROUP4";
