@@ -18,28 +18,28 @@ namespace setxmp
 		// A setter leaves an entry that a <custom> element of the XML file has already set.
 		public string Author{
 			set { if(!info.ContainsKey("Author")) info.Add("Author",value); }
-			get { return (string)info["Author"]; }
+			get { return info["Author"]; }
 		}
 
 		public string Title{
 			set { if(!info.ContainsKey("Title")) info.Add("Title",value); }
-			get { return (string)info["Title"]; }
+			get { return info["Title"]; }
 		}
 		public string Subject{
 			set { if(!info.ContainsKey("Subject")) info.Add("Subject",value); }
-			get { return (string)info["Subject"]; }
+			get { return info["Subject"]; }
 		}
 		public string Keywords{
 			set { if(!info.ContainsKey("Keywords")) info.Add("Keywords",value); }
-			get { return (string)info["Keywords"]; }
+			get { return info["Keywords"]; }
 		}
 		public string Producer{
 			set { if(!info.ContainsKey("Producer")) info.Add("Producer",value); }
-			get { return (string)info["Producer"]; }
+			get { return info["Producer"]; }
 		}
 		public string Creator{
 			set { if(!info.ContainsKey("Creator")) info.Add("Creator",value); }
-			get { return (string)info["Creator"]; }
+			get { return info["Creator"]; }
 		}
 
 		public INullValueDictionary<string, string> getMetaData(){
@@ -48,11 +48,11 @@ namespace setxmp
 
 		public string CreationDate{
 			set { if(!info.ContainsKey("CreationDate")) info.Add("CreationDate",value); }
-			get { return (string)info["CreationDate"]; }
+			get { return info["CreationDate"]; }
 		}
 		public string ModDate{
 			set { if(!info.ContainsKey("ModDate")) info.Add("ModDate",value); }
-			get { return (string)info["ModDate"]; }
+			get { return info["ModDate"]; }
 		}
 
 

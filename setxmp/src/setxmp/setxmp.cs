@@ -109,28 +109,28 @@ namespace setxmp
 				INullValueDictionary<string, string> metadata = reader.Info;
 
 				if(metadata.ContainsKey("Title")){
-					m.Title= metadata["Title"].ToString();;
+					m.Title= metadata["Title"];
 				}
 				if(metadata.ContainsKey("Author")){
-					m.Author= metadata["Author"].ToString();;
+					m.Author= metadata["Author"];
 				}
 				if(metadata.ContainsKey("Subject")){
-					m.Subject= metadata["Subject"].ToString();;
+					m.Subject= metadata["Subject"];
 				}
 				if(metadata.ContainsKey("Keywords")){
-					m.Keywords= metadata["Keywords"].ToString();;
+					m.Keywords= metadata["Keywords"];
 				}
 				if(metadata.ContainsKey("Creator")){
-					m.Creator= metadata["Creator"].ToString();;
+					m.Creator= metadata["Creator"];
 				}
 				if(metadata.ContainsKey("Producer")){
-					m.Producer= metadata["Producer"].ToString();;
+					m.Producer= metadata["Producer"];
 				}
 				if(metadata.ContainsKey("CreationDate")){
-					m.CreationDate= metadata["CreationDate"].ToString();;
+					m.CreationDate= metadata["CreationDate"];
 				}
 				if(metadata.ContainsKey("ModDate")){
-					m.ModDate= metadata["ModDate"].ToString();;
+					m.ModDate= metadata["ModDate"];
 				}								
 				
 				
