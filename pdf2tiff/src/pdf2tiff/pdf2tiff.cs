@@ -98,7 +98,7 @@ namespace pdf2tiff
                     // before any conversion starts.
                     TIFFResolution	= Convert.ToInt32(CommandLine["TIFFResolution"]);
                 }
-                catch(Exception err)
+                catch(Exception)
                 {
                     Console.WriteLine("Invalid Resolution");
                     Environment.Exit(1);		
@@ -246,7 +246,7 @@ namespace pdf2tiff
 		/// </summary>
 		private static void ConversionError(System.Runtime.InteropServices.COMException err, PrintJob oPrintJob, FileInfo f)
 		{
-			WriteMessage(MessageTypes.CONVERSION_ERROR , err.Message.ToString() , f.FullName , "" );
+			WriteMessage(MessageTypes.CONVERSION_ERROR , err.Message , f.FullName , "" );
 
 			if(err.ErrorCode == -2147155958 && oPrintJob != null )
 			{						

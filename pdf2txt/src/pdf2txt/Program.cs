@@ -174,29 +174,29 @@ namespace pdf2txt
                 Directory.CreateDirectory(TargetFolder);
             }
             
-            string wTarget = "";
+            string outputFile = "";
             string NewOutput = Output;
 
             if (Output == null)
             {
-                wTarget = TargetFolder + @"\" + Path.GetFileNameWithoutExtension(f.FullName) + ".txt";
+                outputFile = TargetFolder + @"\" + Path.GetFileNameWithoutExtension(f.FullName) + ".txt";
             }
             else
             {
                 // String.Replace is case-sensitive, so %filename in lower case is left as written,
                 // and every occurrence of %FILENAME is replaced.
                 NewOutput = Output.Replace(@"%FILENAME", Path.GetFileNameWithoutExtension(f.FullName));
-                wTarget = TargetFolder + @"\" + NewOutput;
+                outputFile = TargetFolder + @"\" + NewOutput;
             }
 
             WriteMessage(
                 MessageTypes.INFORMATION
-                , "Generating File : " + wTarget
+                , "Generating File : " + outputFile
                 , ""
                 , ""
                 );
 
-            return wTarget;
+            return outputFile;
         }
 
         /// <summary>
@@ -261,7 +261,7 @@ namespace pdf2txt
         {
             WriteMessage(
                 MessageTypes.CONVERSION_ERROR
-                , err.Message.ToString()
+                , err.Message
                 , f.FullName
                 , "");
 

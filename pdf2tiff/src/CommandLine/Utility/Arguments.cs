@@ -1,7 +1,7 @@
 /*
  * Parses command-line arguments into a name-to-value lookup whose names match without regard to
  * case. Each argument that starts with a dash, double dash or slash is split on that prefix and on
- * the first equals sign or colon. A bare name waits in singleFile for the next plain token to be
+ * the first equals sign or colon. A bare name waits in Parameter for the next plain token to be
  * its value, or gets "true" when another name or the end of the list comes first. The first value
  * given for a name wins, and later duplicates are ignored.
  */
@@ -27,17 +27,17 @@ namespace CommandLine.Utility
 		{
 			Parameters = new StringDictionary() ;
 			
-			// Regular Expressions: Spliter splits off the prefix and value, ReplaceSingleQuote removes quotes
+			// Regular Expressions: Spliter splits off the prefix and value, Remover removes quotes
 			Regex Spliter = new Regex(@"^-{1,2}|^/|=|:",
 				RegexOptions.IgnoreCase|RegexOptions.Compiled) ;
 			
 			// Strips one optional quote from each end, so 'a b' and "a b" both become a b.
-			Regex ReplaceSingleQuote = new Regex(@"^['\""]?(.*?)['\""]?$",
+			Regex Remover = new Regex(@"^['\""]?(.*?)['\""]?$",
 				RegexOptions.IgnoreCase|RegexOptions.Compiled);
 
 			
 			// keep track of the last parameter found that still waits for a value
-			string singleFile = null;
+			string Parameter = null;
 			
 			foreach (string Arg in Args)
 			{
@@ -51,14 +51,14 @@ namespace CommandLine.Utility
 					case 1:
 						// Found a value (for the last parameter 
 						// found (space separator))
-						if (singleFile != null)
+						if (Parameter != null)
 						{
-							if (!Parameters.ContainsKey(singleFile)) 
+							if (!Parameters.ContainsKey(Parameter)) 
 							{
-								Tokens[0] = ReplaceSingleQuote.Replace(Tokens[0], "$1");
-								Parameters.Add(singleFile, Tokens[0]);
+								Tokens[0] = Remover.Replace(Tokens[0], "$1");
+								Parameters.Add(Parameter, Tokens[0]);
 							}
-							singleFile = null;
+							Parameter = null;
 						}
 						break;
 					
@@ -66,12 +66,12 @@ namespace CommandLine.Utility
 					// starts waiting itself.
 					case 2:
 						// Found a parameter (forward slash or dash prefix)
-						if (singleFile != null)
+						if (Parameter != null)
 						{
-							if (!Parameters.ContainsKey(singleFile))
-								Parameters.Add(singleFile, "true");
+							if (!Parameters.ContainsKey(Parameter))
+								Parameters.Add(Parameter, "true");
 						}
-						singleFile = Tokens[1];
+						Parameter = Tokens[1];
 						break;
 					
 					case 3:
@@ -79,30 +79,30 @@ namespace CommandLine.Utility
 						// (equals, colon separator)
 						
 						// Remove possible previous flag
-						if (singleFile != null)
+						if (Parameter != null)
 						{
-							if (!Parameters.ContainsKey(singleFile))
-								Parameters.Add(singleFile, "true");
+							if (!Parameters.ContainsKey(Parameter))
+								Parameters.Add(Parameter, "true");
 						}
 						
-						singleFile = Tokens[1];
+						Parameter = Tokens[1];
 						
-						if (!Parameters.ContainsKey(singleFile)) 
+						if (!Parameters.ContainsKey(Parameter)) 
 						{
-							Tokens[2] = ReplaceSingleQuote.Replace(Tokens[2], "$1");
-							Parameters.Add(singleFile, Tokens[2]);
+							Tokens[2] = Remover.Replace(Tokens[2], "$1");
+							Parameters.Add(Parameter, Tokens[2]);
 						}
 
-						singleFile = null;
+						Parameter = null;
 						break;
 				}
 			}
 
 			// process a trailing single parameter (switch)
-			if (singleFile != null)
+			if (Parameter != null)
 			{
-				if (!Parameters.ContainsKey(singleFile))
-					Parameters.Add(singleFile, "true");
+				if (!Parameters.ContainsKey(Parameter))
+					Parameters.Add(Parameter, "true");
 			}
 		}
 
